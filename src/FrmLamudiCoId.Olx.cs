@@ -2,7 +2,6 @@ using System.Data.SqlClient;
 using System.Windows.Forms;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
-using Obsalin.Shared;
 using Sunny.UI;
 using WebView2.DevTools.Dom;
 

@@ -7,13 +7,124 @@ using AngleSharp.Html.Parser;
 using Newtonsoft.Json;
 using Microsoft.Web.WebView2.Core;
 using System.Linq;
-using Obsalin.Me.Model;
+using System.Configuration;
+using System.Threading.Tasks;
+using WebView2.DevTools.Dom;
 using Mapster;
-using Obsalin.Me;
 namespace Obsalin
 {
     public partial class FrmLamudiCoId : FrmWithCallBack
     {
+        public const string ToolCode = "LamudiCoId";
+        public readonly int ToolId = 1;
+        public string UrlUtama { get; set; } = ConfigurationManager.AppSettings["UrlUtama"];
+        public bool IsDevelopment { get; set; } = ConfigurationManager.AppSettings["IsDevelopment"] == "true";
+        public AppSession Session { get; }
+        public WebView2DevToolsContext Driver { get; private set; }
+        public Result Result { get; } = new Result();
+
+        public FrmLamudiCoId(AppSession session)
+        {
+            InitializeComponent();
+            Session = session;
+            foreach (var lead in Session.Results) Result.Datas.Add(lead.Adapt<DataList>());
+            ResultsGrid.DataSource = Result.Datas;
+            Category.Text = Session.Category;
+            LimitResults.Value = Session.TargetLimit;
+            BtnProses.Text = BaseConfig<CT>.Current.Start;
+            Text = Session.Name;
+        }
+
+        private async void FrmLamudiCoId_Load(object sender, EventArgs e)
+        {
+            await Browser.EnsureCoreWebView2Async();
+            Driver = await Browser.CoreWebView2.CreateDevToolsContextAsync();
+            OnWebviewReady();
+            await Browser.NavigateAndWaitAsync(UrlUtama, 30000);
+            OnAppStartLoadConfig();
+        }
+
+        private void TimerWaiting_Tick(object sender, EventArgs e)
+        {
+            OnTimerWaitingTick();
+        }
+
+        private void timerSaveSetting_Tick(object sender, EventArgs e)
+        {
+            SaveSession(false);
+        }
+
+        private async void BtnProses_Click(object sender, EventArgs e)
+        {
+            if (Session.IsProcessing)
+            {
+                StopProcessing();
+                return;
+            }
+            Session.Category = Category.Text;
+            Session.TargetLimit = (int)LimitResults.Value;
+            Session.IsProcessing = true;
+            Session.IsStopScroll = false;
+            Category.Enabled = LimitResults.Enabled = BtnOtherOptions.Enabled = false;
+            BtnProses.Text = BaseConfig<CT>.Current.Stop;
+            timerSaveSetting.Enabled = true;
+            if (!string.IsNullOrEmpty(Session.Category)) await Browser.NavigateAndWaitAsync(UrlUtama + "/" + Session.Category, 30000);
+            await ScrapeListingsAsync();
+            if (Session.IsProcessing)
+            {
+                Session.LastProcess = "Lanjutkan/Review Hasil";
+                await GetDetail();
+            }
+        }
+
+        private void BtnOtherOptions_Click(object sender, EventArgs e)
+        {
+            using (var frm = new FrmIndonetworkCoIdSetting(Session))
+            {
+                if (frm.ShowDialog(this) == DialogResult.OK) SaveSession(true);
+            }
+        }
+
+        /// <summary>Loads each target not in the results yet and keeps the phone of its first tel: link.</summary>
+        public async Task GetDetail()
+        {
+            Progres.Maximum = Session.Targets.Count;
+            Progres.Value = 0;
+            Progres.Visible = true;
+            var random = new Random();
+            foreach (var target in Session.Targets.ToList())
+            {
+                if (!Session.IsProcessing) break;
+                if (Session.Results.Any(r => r.Url == target.Url)) continue;
+                await Browser.NavigateAndWaitAsync(target.Url, 30000);
+                var links = await WebView2Helper.FindElementsSafe(Driver, "a[href^='tel:']", true);
+                var data = new DataList { Name = target.Name, Url = target.Url };
+                if (links.Length > 0) data.Phone = (await links[0].GetAttributeAsync("href")).Substring(4);
+                if (!Session.Cfg.IsSaveOnlyHasPhone || !string.IsNullOrEmpty(data.Phone))
+                {
+                    Result.Datas.Add(data);
+                    Session.Results.Add(data.Adapt<Lead>());
+                }
+                ProgressPerItemProccessed();
+                await Task.Delay(random.Next(Session.Cfg.IntervalDetailMin, Session.Cfg.IntervalDetailMax + 1) * 1000);
+            }
+            StopProcessing();
+        }
+
+        public void AddLog(string message, string title, bool save)
+        {
+            var log = new Log { Time = DateTime.Now, Title = title, Message = message };
+            if (save) Session.Logs.Add(log);
+            LogList.Items.Add($"{log.Time:HH:mm:ss} {title}: {message}");
+        }
+
+        /// <summary>Writes the session to its file; with notify, says so in the log.</summary>
+        public void SaveSession(bool notify)
+        {
+            App.SaveSession(Session);
+            if (notify) AddLog("Session saved", "SaveSession", false);
+        }
+
         private void OnTimerWaitingTick()
         {
             TimerWaiting.Stop();
@@ -54,7 +165,7 @@ namespace Obsalin
             if (!string.IsNullOrEmpty(Session.Cfg.FilterUrls))
             {
                 //filter
-                var filterurls = Session.Cfg.FilterUrls.Split(new string[] { "" }, StringSplitOptions.None);
+                var filterurls = Session.Cfg.FilterUrls.Split(new string[] { "|" }, StringSplitOptions.None);
                 Browser.InitFilterUrl(filterurls, CoreWebView2WebResourceContext.All);
             }
         }

@@ -50,7 +50,7 @@ namespace Obsalin
 					if (items.Length == 0)
 					{
 						AddLog(global::Module1.SERT("", 1837514002), global::Module1.SERT("纞纹纱纸", 492994263), true);
-						StopScrape();
+						StopProcessing();
 					}
 					await Task.Delay(1000);
 					step = 4;

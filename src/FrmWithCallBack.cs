@@ -1,0 +1,9 @@
+using Sunny.UI;
+
+namespace Obsalin
+{
+    /// <summary>Base of the tool windows.</summary>
+    public class FrmWithCallBack : UIForm
+    {
+    }
+}
