@@ -21,7 +21,7 @@ namespace Obsalin
         public string Seconds { get; set; } = "seconds";
         public string FilterBlockedUrls { get; set; } = "Blocked URLs (separated by |, * for any text)";
         public string ResetDefault { get; set; } = "Reset to default";
-        public string PhoneInitial { get; set; } = "Only phones that start with these initials (separated by commas) are kept.";
+        public string PhoneInitial { get; set; } = "Phone initials, separated by commas.";
         public string LimitResults { get; set; } = "Limit results";
         public string Start { get; set; } = "Start";
         public string Stop { get; set; } = "Stop";
