@@ -51,6 +51,7 @@ namespace Obsalin
 					{
 						AddLog(global::Module1.SERT("", 1837514002), global::Module1.SERT("纞纹纱纸", 492994263), true);
 						StopProcessing();
+						break;
 					}
 					await Task.Delay(1000);
 					step = 4;
@@ -70,6 +71,10 @@ namespace Obsalin
 									data.Name = global::Extensions.Split(data.Name, global::Module1.SERT("먘", 1441511954), StringSplitOptions.None).First();
 								}
 								data.Url = await links[0].GetAttributeAsync(global::Module1.SERT("靟靅青靑", 34314039));
+							}
+							else
+							{
+								continue;
 							}
 							step = 7;
 							string extId = global::Extensions.Split(data.Url, global::Module1.SERT("㯖", 1597062139), StringSplitOptions.None).Last();
@@ -131,6 +136,10 @@ namespace Obsalin
 							}
 						}
 						await Browser.NavigateAndWaitAsync(nextUrl, 30000);
+					}
+					else
+					{
+						break;
 					}
 					await Task.Delay(2000);
 					Session.Page++;

@@ -41,6 +41,32 @@ public class MainWindowTests
         window.Close();
     }
 
+    /// <summary>One code serves all four listing queries; the attribute names are the code's own strings as written.</summary>
+    [Theory]
+    [InlineData("A", "<a>One</a><a>Two</a>", 0, true)]
+    [InlineData("a", "<a 靟靅青靑='d.html'>One</a>", 1, false)]
+    public void StartSkipsItemsWithoutLinkAndEndsWithoutNextAddress(string code, string body, int targets, bool lastPageLogged)
+    {
+        Ui.NewFolder();
+        Ui.Page("listing.html", body);
+        var window = Ui.Start(Ui.Folder);
+        App.IsiListKode(window.ToolId, 201, "", code);
+        try
+        {
+            var start = Ui.Field<Button>(window, "BtnProses");
+            Ui.Field<TextBox>(window, "Category").Text = "listing.html";
+            start.PerformClick();
+            Assert.True(Ui.Pump(() => start.Text == "Start"));
+            Assert.Equal(targets, window.Session.Targets.Count);
+            Assert.Equal(lastPageLogged ? new[] { BaseConfig<CT>.Current.LimitResults } : new string[0], window.Session.Logs.Select(l => l.Message));
+        }
+        finally
+        {
+            App.IsiListKode(window.ToolId, 201, "", "");
+            window.Close();
+        }
+    }
+
     [Fact]
     public void ResumeKeepsOnlyTargetsWithPhoneAndSavesThem()
     {
