@@ -2,7 +2,8 @@
 // on these machines. Nothing is rendered and no script runs. Navigate loads the document over
 // http, https or file with the framework's WebClient and keeps its HTML for WebView2.DevTools.Dom;
 // a request that matches a filter raises WebResourceRequested first, and a Response set there
-// replaces the document.
+// replaces the document. A Navigate made while another still loads supersedes it, as in the
+// browser: the earlier one then completes unsuccessfully and leaves the document alone.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -21,6 +22,7 @@ namespace Microsoft.Web.WebView2.Core
     {
         private readonly List<Regex> filters = new List<Regex>();
         internal string Html = "";
+        private int navigations;
 
         public CoreWebView2Environment Environment { get; } = new CoreWebView2Environment();
 
@@ -36,6 +38,7 @@ namespace Microsoft.Web.WebView2.Core
 
         public async void Navigate(string uri)
         {
+            var navigation = ++navigations;
             var args = new CoreWebView2WebResourceRequestedEventArgs();
             if (filters.Any(f => f.IsMatch(uri ?? ""))) WebResourceRequested?.Invoke(this, args);
             var success = true;
@@ -57,7 +60,8 @@ namespace Microsoft.Web.WebView2.Core
                     success = false;
                 }
             }
-            Html = html;
+            if (navigation == navigations) Html = html;
+            else success = false;
             NavigationCompleted?.Invoke(this, new CoreWebView2NavigationCompletedEventArgs { IsSuccess = success });
         }
     }
