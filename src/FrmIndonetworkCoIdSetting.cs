@@ -194,7 +194,6 @@ namespace Obsalin
         public void SetFilterPhoneInitial()
         {
             var info = "";
-            string phoneInitialNoDash;
             string[] filters;
             List<string> phoneList;
 
