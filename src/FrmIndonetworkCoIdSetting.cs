@@ -1,13 +1,7 @@
 using System;
 using System.Collections.Generic;
-using System.Diagnostics;
-using System.Linq;
-using System.Windows.Forms;
-using Microsoft.Web.WebView2.Core;
-using Newtonsoft.Json;
 using Serenity;
 using Sunny.UI;
-using WebView2.DevTools.Dom;
 using static Module1;
 
 namespace Obsalin

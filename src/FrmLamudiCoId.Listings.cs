@@ -1,7 +1,6 @@
 using System;
 using System.Linq;
 using System.Threading.Tasks;
-using Sunny.UI;
 using WebView2.DevTools.Dom;
 
 namespace Obsalin

@@ -1,10 +1,5 @@
 using System;
 using System.Windows.Forms;
-using AngleSharp.Dom;
-using Sunny.UI;
-using AngleSharp.Html.Dom;
-using AngleSharp.Html.Parser;
-using Newtonsoft.Json;
 using Microsoft.Web.WebView2.Core;
 using System.Linq;
 using System.Configuration;

@@ -1,10 +1,3 @@
-using System.Data.SqlClient;
-using System.Windows.Forms;
-using Newtonsoft.Json;
-using Newtonsoft.Json.Linq;
-using Sunny.UI;
-using WebView2.DevTools.Dom;
-
 namespace Obsalin
 {
     /// <summary>
